@@ -1,0 +1,38 @@
+using Android.OS;
+using Android.Widget;
+using System;
+
+namespace ShooterTrigger
+{
+	public class ShootTimer : CountDownTimer
+	{
+		public delegate void MyDelegateType(int value);
+		public int fId;
+		private ProgressBar pbar;
+		private MyDelegateType TheMethodName;
+
+		public ShootTimer(long millisInFuture
+			, long countDownInterval
+			, int id
+			, ProgressBar pb
+			, MyDelegateType myMethodName)
+			: base(millisInFuture, countDownInterval)
+		{
+			TheMethodName = myMethodName;
+			fId = id;
+			pbar = pb;		
+		}
+
+		public override void OnFinish()
+		{
+			// Passes this timer's id so one callback can tell which phase ended.
+			TheMethodName?.Invoke(fId);
+		}
+
+		public override void OnTick(long millisUntilFinished)
+		{
+			// Each tick adds one step, so the bar's Max should match the number of ticks.
+			pbar.Progress += 1;
+		}
+	}
+}
