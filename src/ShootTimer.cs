@@ -6,19 +6,19 @@ namespace ShooterTrigger
 {
 	public class ShootTimer : CountDownTimer
 	{
-		public delegate void MyDelegateType(int value);
+		public delegate void FinishedHandler(int value);
 		public int fId;
 		private ProgressBar pbar;
-		private MyDelegateType TheMethodName;
+		private FinishedHandler finishedHandler;
 
 		public ShootTimer(long millisInFuture
 			, long countDownInterval
 			, int id
 			, ProgressBar pb
-			, MyDelegateType myMethodName)
+			, FinishedHandler handler)
 			: base(millisInFuture, countDownInterval)
 		{
-			TheMethodName = myMethodName;
+			finishedHandler = handler;
 			fId = id;
 			pbar = pb;		
 		}
@@ -26,7 +26,7 @@ namespace ShooterTrigger
 		public override void OnFinish()
 		{
 			// Passes this timer's id so one callback can tell which phase ended.
-			TheMethodName?.Invoke(fId);
+			finishedHandler?.Invoke(fId);
 		}
 
 		public override void OnTick(long millisUntilFinished)
